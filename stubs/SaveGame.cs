@@ -12,7 +12,6 @@ using UnityEngine;
 /// <summary>
 /// Saves a field that is not public with the game.
 /// </summary>
-[AttributeUsage(AttributeTargets.Field)]
 public class SerializeThis : Attribute
 {
 }
