@@ -31,8 +31,8 @@ public class mono_5_05B_NoHeadRun : MonoBehaviour {
 	{
 		bulbBoy.GetComponent<itemZ>().enabled = false;
 		bulbBoy.transform.position = GameSceneManager.mainScene.globalHelpers["NoHeadRunHelper"].transform.position;
-		Vector3 s = bulbBoy.transform.localPosition;
-		s.z = -4.5f;
+		Vector3 startPosition = bulbBoy.transform.localPosition;
+		startPosition.z = -4.5f;
 		Vector3 offset = Vector3.zero;
 		float speed = 3f;
 		
@@ -75,7 +75,7 @@ public class mono_5_05B_NoHeadRun : MonoBehaviour {
 			
 			offset.x += direction*speed*Time.deltaTime;
 			// Only x moves, from the saved start point; y is pinned to -16.7 and z is set to -4.5.
-			bulbBoy.transform.localPosition = Globals.Vector3WithY(s+offset,-16.7f);
+			bulbBoy.transform.localPosition = Globals.Vector3WithY(startPosition+offset,-16.7f);
 
 			bulbBoy.moveSystem.direction = direction;
 			
