@@ -336,9 +336,9 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 	/// The key must be a name present in the mapping, with any "*" removed first. A name that is
 	/// not there throws KeyNotFoundException.
 	/// </summary>
-	public int GetAnimToTrackMapping(string a)
+	public int GetAnimToTrackMapping(string animationName)
 	{
-		return animsToAreas[a][0];
+		return animsToAreas[animationName][0];
 	}	
 	
 	/// <summary>
@@ -362,9 +362,9 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 	{
 		public List<string> subAttack = new List<string>();
 		
-		public Attack(List<string> a)
+		public Attack(List<string> animationNames)
 		{
-			subAttack = a;
+			subAttack = animationNames;
 		}
 	}
 	
