@@ -50,7 +50,7 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 	
 	void GeneratePatterns()
 	{
-		// NOTE 1
+		// Pattern 0
 		// ----------------------------
 		
 		Pattern pattern = new Pattern();
@@ -86,7 +86,7 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 		
 		
 		
-			// NOTE 2
+		// Pattern 1
 		// ----------------------------
 		
 		pattern = new Pattern();
@@ -122,7 +122,7 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 		// ---------------------------------------------------------------------------------
 		
 		
-		// NOTE 3
+		// Pattern 2
 		// ----------------------------
 		
 		pattern = new Pattern();
@@ -184,7 +184,7 @@ public class mono_5_05B_GrandpaAttackPatterns : MonoBehaviour
 		
 		// ---------------------------------------------------------------------------------
 		
-		// NOTE 4
+		// Pattern 3
 		// ----------------------------
 		
 		pattern = new Pattern();
